@@ -1,0 +1,6 @@
+namespace CSProtocol
+{
+	public partial class CSProtocolMacros
+	{
+	}
+}
