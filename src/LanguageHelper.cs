@@ -776,6 +776,9 @@ public static class VersionInfo
     
     public static void WritePkgVersion()
     {
+        if (_selfWRResourceVersionFilePath == null)
+            Initialize();
+
         if (FileManager.IsFileExist(_selfWRResourceVersionFilePath))
             FileManager.DeleteFile(_selfWRResourceVersionFilePath);
 
