@@ -86,13 +86,14 @@ namespace Client.Tests
             WriteCoded(BaseVersion, "[CodeVersion=1.0][ResourceVersion=2.3]");
             WriteCoded(ExtVersion(5), "[CodeVersion=1.0][ResourceVersion=0.9]");
 
-            VersionInfo.WritePkgBaseVersion();
-            VersionInfo.WritePkgExtVersion(5);
-
             string extVersion = null;
-            Assert.Equal("1.0.2.3", VersionInfo.PkgBaseVersion);
+            VersionInfo.WritePkgExtVersion(5);
             Assert.True(VersionInfo.ReadPkgExtVersion(5, ref extVersion));
             Assert.Equal("1.0.0.9", extVersion);
+
+            VersionInfo.WritePkgBaseVersion();
+            Assert.Equal("1.0.2.3", VersionInfo.PkgBaseVersion);
+            Assert.True(VersionInfo.ReadPkgExtVersion(5, ref extVersion));
         }
 
         [Fact]
