@@ -12,7 +12,7 @@ public static class Program
 
         Console.WriteLine("Language: {0} of {1}", VersionInfo.CurrentLanaguage, string.Join(", ", VersionInfo.LanguageList));
         Console.WriteLine("App version: {0} build {1}", VersionInfo.GetAppVersion(), VersionInfo.GetBuildNumInApp());
-        Console.WriteLine("{0} schema version {1}", CSProtocol.MetaLib.getName(), CSProtocol.MetaLib.getVersion());
-        Console.WriteLine("{0} schema version {1}", ResData.MetaLib.getName(), ResData.MetaLib.getVersion());
+        Console.WriteLine("{0} schema version {1} md5 {2}", CSProtocol.MetaLib.getName(), CSProtocol.MetaLib.getVersion(), CSProtocol.MetaLib.getMd5Sum());
+        Console.WriteLine("{0} schema version {1} md5 {2}", ResData.MetaLib.getName(), ResData.MetaLib.getVersion(), ResData.MetaLib.getMd5Sum());
     }
 }

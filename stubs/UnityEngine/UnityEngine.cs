@@ -65,7 +65,7 @@ namespace UnityEngine
         public static Object Load(string path, Type systemTypeInstance)
         {
             string file = Path.Combine(Application.dataPath, "Resources", path + ".txt");
-            if (systemTypeInstance != typeof(TextAsset) || !File.Exists(file))
+            if (!File.Exists(file))
             {
                 return null;
             }
