@@ -1043,8 +1043,7 @@ public static class VersionInfo
     private static void Initialize()
     {
         // The cache fields are set to empty rather than null, so the getters call Initialize only
-        // once even when the version text is missing. The databin and battle fields stay null when
-        // absent, so those getters reload each time.
+        // once even when the version text is missing.
         _selfWRResourceVersionFilePath = FileManager.CombinePath(FileManager.GetIFSExtractPath(), "SelfWRRVersion.bytes");
 
         _codeNoInApp = string.Empty;
@@ -1052,6 +1051,9 @@ public static class VersionInfo
         _appVersion = string.Empty;
         _buildNumInApp = string.Empty;
         _svnVersion = string.Empty;
+        _databinSvnVersion = string.Empty;
+        _noversionDatabinSvnVersion = string.Empty;
+        _coreBattleSvnVersion = string.Empty;
 
         TextAsset text_version = null;
 

@@ -50,6 +50,12 @@ namespace Client.Tests
             Assert.Equal("0", VersionInfo.GetDatabinSvnVersion());
             Assert.Equal("0", VersionInfo.GetNoVersionDatabinSvnVersion());
             Assert.Equal("0", VersionInfo.GetCoreBattleSvnVersion());
+
+            // The text is read once: one written later is not seen.
+            WriteText(AppVersionText, "[dataBinSVNrevision=12][noVersionDataBinRevision=13][coreBattleSVNresivion=14]");
+            Assert.Equal("0", VersionInfo.GetDatabinSvnVersion());
+            Assert.Equal("0", VersionInfo.GetNoVersionDatabinSvnVersion());
+            Assert.Equal("0", VersionInfo.GetCoreBattleSvnVersion());
         }
 
         [Fact]
