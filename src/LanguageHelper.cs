@@ -99,11 +99,7 @@ public class DefaultLanguageHelper : MonoBehaviour
     /// </summary>
     public static string GetSystemLanguageStr()
     {
-        string lanaguageStr = string.Empty;
-        
-        lanaguageStr = AndroidNativeHelper.GetSystemLanguageStr();
-
-        return lanaguageStr;
+        return AndroidNativeHelper.GetSystemLanguageStr();
     }
     
     public class LanguageInfo
@@ -253,8 +249,7 @@ public static class VersionInfo
                     // a 10-byte file, byte 0 uses 10 and byte 3 uses 13. The same pass both
                     // encodes and decodes, so the length must be the full file length, not a
                     // trimmed one.
-                    int tempByteIndex = (bytes[i]) ^ (bytes.Length + i);
-                    bytes[i] = (byte)(tempByteIndex);
+                    bytes[i] = (byte)(bytes[i] ^ (bytes.Length + i));
                 }
 
                 System.IO.MemoryStream mStream  = null;
@@ -632,8 +627,7 @@ public static class VersionInfo
                     // The key depends on the total length. WritePkgVersion encodes with curPos as
                     // the length, so only a file written at exactly curPos bytes decodes correctly
                     // here.
-                    int tempByteIndex = (fileContent[i]) ^ (fileContent.Length + i);
-                    fileContent[i] = (byte)(tempByteIndex);
+                    fileContent[i] = (byte)(fileContent[i] ^ (fileContent.Length + i));
                 }
             }
             return fileContent;
@@ -815,8 +809,7 @@ public static class VersionInfo
         // file.
         for (int i = 0; i < dataBinary.Length; i++)
         {
-            int tempByteIndex = (dataBinary[i]) ^ (dataBinaryLen + i);
-            dataBinary[i] = (byte)(tempByteIndex);
+            dataBinary[i] = (byte)(dataBinary[i] ^ (dataBinaryLen + i));
         }
         FileManager.WriteFile(_selfWRResourceVersionFilePath, dataBinary, 0, curPos, false);
     }
@@ -841,8 +834,7 @@ public static class VersionInfo
                 
                         for (int i = 0; i < decodeBytes.Length; i++)
                         {
-                            int tempByteIndex = (decodeBytes[i]) ^ (decodeBytes.Length + i);
-                            decodeBytes[i] = (byte)(tempByteIndex);
+                            decodeBytes[i] = (byte)(decodeBytes[i] ^ (decodeBytes.Length + i));
                         }
 
                         string resVersionText = StringOperator.ToUtf8String(decodeBytes);
@@ -889,8 +881,7 @@ public static class VersionInfo
 
                     for (int i = 0; i < decodeBytes.Length; i++)
                     {
-                        int tempByteIndex = (decodeBytes[i]) ^ (decodeBytes.Length + i);
-                        decodeBytes[i] = (byte)(tempByteIndex);
+                        decodeBytes[i] = (byte)(decodeBytes[i] ^ (decodeBytes.Length + i));
                     }
                     
                         string resVersionText = StringOperator.ToUtf8String(decodeBytes);
@@ -945,8 +936,7 @@ public static class VersionInfo
                 {
                     for (int i = 0; i < decodeBytes.Length; i++)
                     {
-                        int tempByteIndex = (decodeBytes[i]) ^ (decodeBytes.Length + i);
-                        decodeBytes[i] = (byte)(tempByteIndex);
+                        decodeBytes[i] = (byte)(decodeBytes[i] ^ (decodeBytes.Length + i));
                     }
 
                     string resVersionText = StringOperator.ToUtf8String(decodeBytes);
@@ -1055,9 +1045,7 @@ public static class VersionInfo
         _noversionDatabinSvnVersion = string.Empty;
         _coreBattleSvnVersion = string.Empty;
 
-        TextAsset text_version = null;
-
-        text_version = Resources.Load(_versionTxtPathInResources, typeof(TextAsset)) as TextAsset;
+        TextAsset text_version = Resources.Load(_versionTxtPathInResources, typeof(TextAsset)) as TextAsset;
 
         if (text_version != null)
         {
