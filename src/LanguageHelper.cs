@@ -41,24 +41,24 @@ public class DefaultLanguageHelper : MonoBehaviour
 
         // The map is filled only for this region. In other regions it stays empty, so
         // CalcDefaultLanguage never matches and callers get their default.
-        if(VersionInfo.CurrentRegion() == "South_East_Asia")
+        if(VersionInfo.CurrentRegion() == VersionInfo.RegionName.South_East_Asia)
         {
             LanguageInfo tmpInfo = new LanguageInfo();
             tmpInfo.Prefix = new string[] { "zh"};
             tmpInfo.SpInfo = new string[] { "Hans"};
-            _systemLanguage2ssk.Add("CHS", tmpInfo);
+            _systemLanguage2ssk.Add(VersionInfo.LanguageName.CHS, tmpInfo);
 
             tmpInfo = new LanguageInfo();
             tmpInfo.Prefix = new string[] { "th" };
-            _systemLanguage2ssk.Add("THAI", tmpInfo);
+            _systemLanguage2ssk.Add(VersionInfo.LanguageName.THAI, tmpInfo);
 
             tmpInfo = new LanguageInfo();
             tmpInfo.Prefix = new string[] { "in" };
-            _systemLanguage2ssk.Add("ID", tmpInfo);
+            _systemLanguage2ssk.Add(VersionInfo.LanguageName.ID, tmpInfo);
 
             tmpInfo = new LanguageInfo();
             tmpInfo.Prefix = new string[] { "en"};
-            _systemLanguage2ssk.Add("EN_US", tmpInfo);
+            _systemLanguage2ssk.Add(VersionInfo.LanguageName.EN_US, tmpInfo);
         }
     }
 
@@ -130,7 +130,7 @@ public class DefaultLanguageHelper : MonoBehaviour
                     // would also match any locale starting with those letters.
                     if(_systemLanuage.StartsWith(tmpMap.Prefix[j], StringComparison.Ordinal))
                     {
-                        if(VersionInfo.LanguageList[i].Equals("CHS",StringComparison.Ordinal))
+                        if(VersionInfo.LanguageList[i].Equals(VersionInfo.LanguageName.CHS,StringComparison.Ordinal))
                         {
                             // zh_SG and zh_CN count as simplified Chinese directly. Any other zh
                             // locale must contain the script tag in SpInfo[0], or no language is
